@@ -7,8 +7,8 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
-using MusicElementsLib;
-using UtilitiesLib;
+using MusicInfrastuctureLibrary;
+using CollectionUtilitiesEtc;
 
 namespace LiveLyreApplication
 {
@@ -36,6 +36,7 @@ namespace LiveLyreApplication
 
         appConfig m_Configuration = new appConfig();
         InteractiveDlgList m_interactiveDlgs = new InteractiveDlgList();
+        bool m_closing = false;
 
         #endregion
         public TheApp()     //-app
@@ -82,10 +83,10 @@ namespace LiveLyreApplication
         private void btnDraw_Click(object sender, EventArgs e)
         {
             MeasureList MsrLst = new MeasureList();
-            Type tc = typeof(MusicElementsLib.DiatonicChBar);
+            Type tc = typeof(MusicInfrastuctureLibrary.DiatonicChBar);
             for (int i = 0; i < 4; i++)
             {
-                MsrLst.AddNewMasterChannel(tc, Symbol.tnClef);
+                MsrLst.AddNewMasterChannel(tc, Symbol.UPPER);
             }
             for (int i = 0; i < 12; i++)
             {
@@ -102,12 +103,12 @@ namespace LiveLyreApplication
             foreach (Measure msr in MsrLst)
             {
                 Object o = msr.GetCBar(0);
-                MusicElementsLib.DiatonicChBar chb =  o as DiatonicChBar;
+                MusicInfrastuctureLibrary.DiatonicChBar chb =  o as DiatonicChBar;
                 Debug.Assert(chb != null);
                 string str = chb.ToString();
                 Trace.TraceInformation(str);
             }
-            ChannelSet cs = MsrLst.CreateChannelSet( Symbol.tnClef, "Abstract", true);
+            ChannelSet cs = MsrLst.CreateChannelSet( Symbol.UPPER, "Abstract", true);
             MsrLst.PosHead();
             Measure fmtMsr;
             while ((fmtMsr = MsrLst.PosNext()) != null)
@@ -129,6 +130,9 @@ namespace LiveLyreApplication
         }
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (m_closing)      // Mono's Application.Exit raises Closing again
+                return;
+            m_closing = true;
             //	serialize the app windows
             SaveUserConfig();
             base.OnClosing(e);
@@ -247,11 +251,11 @@ namespace LiveLyreApplication
 
         Measure FillMeasure(Measure msr, Lottery<NoteLen> ltry)
         {
-            Meter mtr = new Meter(4, NDenom.Quarter);
+            Meter mtr = new Meter(4, NDenom.QUARTER);
             msr.m_meters.Add( mtr);
-            NtPitch ntp = new NtPitch( PitchNm.F, Accidental.Sharp, 5);
-            int sx = msr.AddKeySig(Symbol.Gb, ntp);
-            msr.Barline = Symbol.tnBarline;
+            NtPitch ntp = new NtPitch( PitchNm.F, Accidental.SHARP, 5);
+            int sx = msr.AddKeySig(Symbol.GFLATKEY, ntp);
+            msr.Barline = Symbol.SINGLE;
             DiatonicChBar chb;
             UInt64 offsetms;
             Note nt = null;
@@ -261,7 +265,7 @@ namespace LiveLyreApplication
                 chb = msr.GetCBar(iCBar) as DiatonicChBar;
                 if (chb == null)
                     continue;
-                chb.Clef = Symbol.tnBassClef;
+                chb.Clef = Symbol.LOWER;
                 chb.SetKeySigIndex(sx);
                 offsetms = 0;
                 bardur = 960431841532800;
@@ -271,18 +275,18 @@ namespace LiveLyreApplication
                     NoteLen nol = ltry.TakeValue();
                     if ((bardur - nol.Duration) == 0)
                     {
-                        nt = new Note(nol.Duration, px, Accidental.Natural);
+                        nt = new Note(nol.Duration, px, Accidental.NATURAL);
                         bardur = 0;
                     }
                     else
                         if (bardur < nol.Duration)
                     {
-                        nt = new Note(bardur, px, Accidental.Natural);
+                        nt = new Note(bardur, px, Accidental.NATURAL);
                         bardur = 0;
                     }
                     else
                     {
-                        nt = new Note(nol.Duration, px, Accidental.Natural);
+                        nt = new Note(nol.Duration, px, Accidental.NATURAL);
                         bardur -= nol.Duration;
                     }
                     nt.MsrOffset = offsetms;
@@ -302,16 +306,16 @@ namespace LiveLyreApplication
                 NoteLen em = new NoteLen();
                 nlArray.Add(em);
             }
-            (nlArray[0] as NoteLen).Denomination = NDenom.Whole;
+            (nlArray[0] as NoteLen).Denomination = NDenom.WHOLE;
             (nlArray[0] as NoteLen).DurationFromNotation();
-            (nlArray[1] as NoteLen).Denomination = NDenom.Half;
+            (nlArray[1] as NoteLen).Denomination = NDenom.HALF;
             (nlArray[1] as NoteLen).DurationFromNotation();
-            (nlArray[2] as NoteLen).Denomination = NDenom.Quarter;
+            (nlArray[2] as NoteLen).Denomination = NDenom.QUARTER;
             (nlArray[2] as NoteLen).DurationFromNotation();
-            (nlArray[3] as NoteLen).Denomination = NDenom.Quarter;
+            (nlArray[3] as NoteLen).Denomination = NDenom.QUARTER;
             (nlArray[3] as NoteLen).Dots = 1;
             (nlArray[3] as NoteLen).DurationFromNotation();
-            (nlArray[4] as NoteLen).Denomination = NDenom.Eighth;
+            (nlArray[4] as NoteLen).Denomination = NDenom.EIGHTH;
             (nlArray[4] as NoteLen).DurationFromNotation();
             int[] weights = new int[5];
             weights[0] = 3;

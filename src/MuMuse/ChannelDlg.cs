@@ -30,7 +30,7 @@ namespace MuMuseApplication
         public ChannelDlg(TheApp app, ref InteractiveDlgController iDlgCtlr)
         {
             m_theApp = app;
-            m_dlgController = iDlgCtlr;
+            m_dlgController = new InteractiveDlgController();   // takes the designer's size from InitializeComponent; iDlgCtlr keeps its own
 
             this.StartPosition = FormStartPosition.Manual;
             InitializeComponent();

@@ -27,6 +27,7 @@ namespace MuMuseApplication
         private appConfig m_Configuration = new appConfig();
         private InteractiveDlgList m_interactiveDlgs = new InteractiveDlgList();
         public ChannelDlg chDlg;
+        private bool m_closing = false;
 
         public TheApp()
         {
@@ -131,6 +132,9 @@ namespace MuMuseApplication
 
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (m_closing)      // Mono's Application.Exit raises Closing again
+                return;
+            m_closing = true;
             SaveUserConfig();
             base.OnClosing(e);
             System.Windows.Forms.Application.Exit();

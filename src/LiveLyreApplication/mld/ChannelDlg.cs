@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LiveLyreControlLib;
-using MusicElementsLib;
-using UtilitiesLib;
+using MuMuControlLibrary;
+using MusicInfrastuctureLibrary;
+using CollectionUtilitiesEtc;
 
 namespace LiveLyreApplication
 {
@@ -32,7 +32,7 @@ namespace LiveLyreApplication
         public ChannelDlg(TheApp app, ref InteractiveDlgController iDlgCtlr)
         {
             m_theApp = app;
-            m_dlgController = iDlgCtlr;
+            m_dlgController = new InteractiveDlgController();   // takes the designer's size from InitializeComponent; iDlgCtlr keeps its own
             StartPosition = FormStartPosition.Manual;
             InitializeComponent();
             InitializeWithController(ref iDlgCtlr);
@@ -118,7 +118,7 @@ namespace LiveLyreApplication
         /// </summary>
         private void InitializeComponent()
         {
-            this.channelControl1 = new LiveLyreControlLib.ChannelControl();
+            this.channelControl1 = new MuMuControlLibrary.ChannelControl();
             this.SuspendLayout();
             // 
             // channelControl1

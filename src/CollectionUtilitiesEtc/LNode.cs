@@ -1,0 +1,28 @@
+using System;
+using System.Threading;
+
+namespace CollectionUtilitiesEtc
+{
+    // A node of a DblyLinkedList; each node gets a new ID when it is made.
+    [Serializable]
+    public class LNode
+    {
+        private static int s_lastID = 0;
+
+        internal LNode m_next;
+        internal LNode m_prev;
+
+        public int ID { get; private set; }
+
+        public LNode()
+        {
+            ID = GetNewID();
+        }
+
+        // hands out a new id, never 0: 0 means "no id yet"
+        public static int GetNewID()
+        {
+            return Interlocked.Increment(ref s_lastID);
+        }
+    }
+}
