@@ -7,8 +7,8 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
-using MusicInfrastuctureLibrary;
 using CollectionUtilitiesEtc;
+using MusicInfrastuctureLibrary;
 
 namespace LiveLyreApplication
 {

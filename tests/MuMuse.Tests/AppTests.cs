@@ -151,8 +151,11 @@ namespace MuMuse.Tests
             Assert.Equal(new Rectangle(5, 5, area.Width - 10, area.Height - app.Height - 10), view.Bounds);
             Assert.Single(dlgs);
 
+            MuMuControlLibrary.ChannelControl channel = (MuMuControlLibrary.ChannelControl)view.Controls.Find("channelControl1", true).Single();
+            Assert.True(channel.Border);
+            Assert.Equal(Color.Beige, channel.CtrlColor);
+
             view.Size = new Size(400, 300);
-            Control channel = view.Controls.Find("channelControl1", true).Single();
             Assert.Equal(new Size(view.ClientSize.Width - 20, view.ClientSize.Height - 43), channel.Size);
             object controller = dlgs.Cast<object>().Single();
             Assert.Equal(new Size(400, 300), Field(controller, "m_WndSize"));

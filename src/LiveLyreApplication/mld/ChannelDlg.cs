@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using CollectionUtilitiesEtc;
 using MuMuControlLibrary;
 using MusicInfrastuctureLibrary;
-using CollectionUtilitiesEtc;
 
 namespace LiveLyreApplication
 {
