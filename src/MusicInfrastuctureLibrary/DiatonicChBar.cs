@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 using CollectionUtilitiesEtc;
 
@@ -18,8 +19,9 @@ namespace MusicInfrastuctureLibrary
         // clef, key signature, then each element
         public override string ToString()
         {
+            KeyValuePair<Symbol, NtPitch> keySig = m_measure.m_keySigs[m_keySigIndex];
             StringBuilder builder = new StringBuilder();
-            builder.AppendFormat("{0} {1} {2}:", Clef, m_measure.m_keySigs[m_keySigIndex].Key, m_measure.m_keySigs[m_keySigIndex].Value);
+            builder.AppendFormat("{0} {1} {2}:", Clef, keySig.Key, keySig.Value);
             foreach (ChannelElement ce in this)
                 builder.AppendFormat(" | {0}", ce);
             return builder.ToString();
