@@ -24,5 +24,14 @@ namespace CollectionUtilitiesEtc
         {
             return Interlocked.Increment(ref s_lastID);
         }
+
+        // an id read back from an earlier run stays taken: GetNewID hands out only ids above it
+        public static void KeepID(int id)
+        {
+            int last;
+            do
+                last = s_lastID;
+            while (id > last && Interlocked.CompareExchange(ref s_lastID, id, last) != last);
+        }
     }
 }

@@ -54,6 +54,7 @@ namespace LiveLyreApplication
         }
         protected override void OnSizeChanged(EventArgs e)      //-app
         {
+            base.OnSizeChanged(e);
             tCAppTopLevelUIs.Width = this.Width - APPWINDOW_RIGHTMARGIN;
             m_Configuration.m_appWndSize = Size;
         }
@@ -153,6 +154,8 @@ namespace LiveLyreApplication
              try
              { 
 			    BinaryFormatter bfo = new BinaryFormatter();
+                bfo.Binder = new KnownTypesBinder(typeof(appConfig), typeof(Size), typeof(Point), typeof(InteractiveDlgList),
+                                                  typeof(InteractiveDlgController), typeof(DlgWndType));
                 m_Configuration = (appConfig)bfo.Deserialize(sr);
 				m_interactiveDlgs = (InteractiveDlgList)bfo.Deserialize(sr);
 				sr.Close();

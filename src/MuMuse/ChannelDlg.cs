@@ -24,6 +24,7 @@ namespace MuMuseApplication
 
         public ChannelDlg()
         {
+            m_dlgController = new InteractiveDlgController();
             InitializeComponent();
         }
 
@@ -61,7 +62,7 @@ namespace MuMuseApplication
         protected override void OnClosing(CancelEventArgs e)
         {
             m_theApp.ViewWindowClosing(this.m_WndID);
-            this.Close();
+            base.OnClosing(e);
         }
 
         public virtual void InitializeWithController(ref InteractiveDlgController iDlgCtlr)
@@ -71,13 +72,14 @@ namespace MuMuseApplication
             {
                 SetDefaultConfig();
             }
-            else if (m_dlgController.m_ID == 0)
+            if (m_dlgController.m_ID == 0)
             {
                 m_dlgController.m_ID = m_WndID;
             }
             else
             {
                 m_WndID = m_dlgController.m_ID;
+                LNode.KeepID(m_WndID);
             }
             m_dlgController.m_Window = this;
 

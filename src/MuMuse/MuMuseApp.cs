@@ -45,6 +45,7 @@ namespace MuMuseApplication
 
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             tCAppTopLevelUIs.Width = this.Width - TheApp.APPWINDOW_RIGHTMARGIN;
             m_Configuration.m_appWndSize = Size;
         }
@@ -151,9 +152,19 @@ namespace MuMuseApplication
             else
             {
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new KnownTypesBinder(typeof(appConfig), typeof(Size), typeof(Point), typeof(InteractiveDlgList),
+                                                        typeof(InteractiveDlgController), typeof(DlgWndType));
                 Stream s = fi.Open(FileMode.Open, FileAccess.Read, FileShare.None);
-                m_Configuration = (appConfig)formatter.Deserialize(s);
-                m_interactiveDlgs = (InteractiveDlgList)formatter.Deserialize(s);
+                try
+                {
+                    m_Configuration = (appConfig)formatter.Deserialize(s);
+                    m_interactiveDlgs = (InteractiveDlgList)formatter.Deserialize(s);
+                }
+                catch
+                {
+                    MessageBox.Show("Window Configurations would not load.  Defaults will be used");
+                    SetDefaultConfig();
+                }
 
                 s.Close();
 

@@ -91,6 +91,11 @@ namespace MuMuse.Tests
             Form app = StartApp(appType);
             Assert.Equal(DefaultBounds(), app.Bounds);
             Assert.Equal("No Music Loaded", app.Text);
+
+            bool resized = false;
+            app.SizeChanged += delegate { resized = true; };
+            app.Size = new Size(600, 200);
+            Assert.True(resized);
         }
 
         [Theory]
@@ -160,8 +165,25 @@ namespace MuMuse.Tests
             object controller = dlgs.Cast<object>().Single();
             Assert.Equal(new Size(400, 300), Field(controller, "m_WndSize"));
 
+            bool closing = false;
+            view.Closing += delegate { closing = true; };
             view.Close();
+            Assert.True(closing);
             Assert.Empty(dlgs);
+        }
+
+        [Theory]
+        [InlineData(typeof(MuMuseApplication.TheApp))]
+        [InlineData(typeof(LiveLyreApplication.TheApp))]
+        public void ViewWithoutASize_TakesTheViewsID(Type appType)
+        {
+            Form app = StartApp(appType);
+            Type dlgType = appType.Assembly.GetType(appType.Namespace + ".ChannelDlg");
+            object controller = Activator.CreateInstance(appType.Assembly.GetType(appType.Namespace + ".InteractiveDlgController"));
+            Form view = (Form)Activator.CreateInstance(dlgType, app, controller);
+            Assert.NotEqual(0, Field(controller, "m_ID"));
+            Assert.Equal(Field(view, "m_WndID"), Field(controller, "m_ID"));
+            Assert.NotNull(Activator.CreateInstance(dlgType));     // the designer's constructor
         }
 
         [Theory]
@@ -169,19 +191,32 @@ namespace MuMuse.Tests
         [InlineData(typeof(LiveLyreApplication.TheApp))]
         public void Close_SavesTheWindowsOnce_NextStartRestoresThem(Type appType)
         {
+            FieldInfo lastID = typeof(LNode).GetField("s_lastID", BindingFlags.NonPublic | BindingFlags.Static);
+            lastID.SetValue(null, 0);       // each start is a new run: ids count from 1 again
             Form app = StartApp(appType);
             app.Bounds = new Rectangle(20, 30, 700, 250);
             Click(app, "BtnOpenView");
             Form view = Views().Single();
             view.Bounds = new Rectangle(40, 50, 500, 350);
+            Click(app, "BtnOpenView");
+            Click(app, "BtnOpenView");
             Click(app, "BtnClose");
             Assert.True(app.IsDisposed);
             Assert.True(view.IsDisposed);
             Assert.True(File.Exists(CONFIGFILE));
 
+            lastID.SetValue(null, 0);
             Form again = StartApp(appType);
             Assert.Equal(new Rectangle(20, 30, 700, 250), again.Bounds);
-            Assert.Equal(new Rectangle(40, 50, 500, 350), Views().Single().Bounds);
+            Assert.Equal(3, Views().Length);
+            Assert.Contains(new Rectangle(40, 50, 500, 350), Views().Select(v => v.Bounds));
+
+            // a view opened in this run and closed again leaves the restored views listed
+            Click(again, "BtnOpenView");
+            ((Form)Field(again, "chDlg")).Close();
+            object[] dlgs = ((System.Collections.IEnumerable)Field(again, "m_interactiveDlgs")).Cast<object>().ToArray();
+            Assert.Equal(3, dlgs.Length);
+            Assert.All(dlgs, dlg => Assert.False(((Form)Field(dlg, "m_Window")).IsDisposed));
         }
 
         [Fact]
@@ -203,14 +238,32 @@ namespace MuMuse.Tests
             Assert.False(File.Exists(CONFIGFILE));
         }
 
-        [Fact]
-        public void UnreadableConfig_SaysSoAndUsesDefaults()
+        [Serializable]
+        public class Stranger
+        {
+            public static bool s_made;
+            [System.Runtime.Serialization.OnDeserialized]
+            void Made(System.Runtime.Serialization.StreamingContext context) { s_made = true; }
+        }
+
+        [Theory]
+        [InlineData(typeof(MuMuseApplication.TheApp))]
+        [InlineData(typeof(LiveLyreApplication.TheApp))]
+        public void UnreadableConfig_SaysSoAndUsesDefaults(Type appType)
         {
             File.WriteAllText(CONFIGFILE, "not a configuration");
             Form app = null;
-            string message = AnswerMessageBox(() => app = new LiveLyreApplication.TheApp());
+            string message = AnswerMessageBox(() => app = (Form)Activator.CreateInstance(appType));
             Assert.Equal("Window Configurations would not load.  Defaults will be used", message);
             Assert.Equal(DefaultBounds(), app.Bounds);
+
+            // a file of another kind: its objects are not made
+            using (Stream s = File.Create(CONFIGFILE))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(s, new Stranger());
+            Stranger.s_made = false;
+            message = AnswerMessageBox(() => app = (Form)Activator.CreateInstance(appType));
+            Assert.Equal("Window Configurations would not load.  Defaults will be used", message);
+            Assert.False(Stranger.s_made);
         }
 
         [Theory]

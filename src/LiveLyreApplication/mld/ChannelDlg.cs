@@ -26,6 +26,7 @@ namespace LiveLyreApplication
         {
             //	Default constructor used only on creation by frameworkkk
             System.Diagnostics.Debug.Fail("");
+            m_dlgController = new InteractiveDlgController();
             InitializeComponent();
         }
 
@@ -63,22 +64,22 @@ namespace LiveLyreApplication
         protected override void OnClosing(CancelEventArgs e)
         {
             m_theApp.ViewWindowClosing(m_WndID);	//  unserialize the NCMusicViewWindow
-            Close();	//	close the ui 
+            base.OnClosing(e);	//	the ui closes when this returns
         }
         public virtual void InitializeWithController(ref InteractiveDlgController iDlgCtlr)
         {
             m_dlgController = iDlgCtlr;
             if (m_dlgController.m_WndSize.Width < 5)	//	0 width indicates a constructor was called
                 SetDefaultConfig();		//	with a default tc document; in this case, we reset default values
-            else
-                if (m_dlgController.m_ID != 0)
+            if (m_dlgController.m_ID != 0)
             {
                 //	if the controller is provided with a connection to an existing
                 //	document, the view should use the id from that document as well
                 m_WndID = m_dlgController.m_ID;
+                LNode.KeepID(m_WndID);
             }
-                else
-                    m_dlgController.m_ID = m_WndID;
+            else
+                m_dlgController.m_ID = m_WndID;
             //	Presumes these next parameters have been read from the DlgController
             m_dlgController.m_Window = this;
             Size = m_dlgController.m_WndSize;
