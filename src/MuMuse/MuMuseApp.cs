@@ -96,8 +96,7 @@ namespace MuMuseApplication
             msrList.PosHead();
             while ((msr = msrList.PosNext()) != null)
             {
-                dynamic dyndiaBar = msr.GetCBar(0);
-                DiatonicChBar diaBar = dyndiaBar as DiatonicChBar;
+                DiatonicChBar diaBar = msr.GetCBar(0) as DiatonicChBar;
                 string str = diaBar.ToString();
                 Trace.TraceInformation(str);
             }
@@ -263,8 +262,7 @@ namespace MuMuseApplication
             durRemaining = 960431841532800;
             for (int j = 0; j < msr.GetCBarCount(); ++j)
             {
-                dynamic dynaChBar = msr.GetCBar(j);
-                dmc = dynaChBar as DiatonicChBar;
+                dmc = msr.GetCBar(j) as DiatonicChBar;
                 if (dmc != null)
                 {
                     dmc.Clef = Symbol.UPPER;
