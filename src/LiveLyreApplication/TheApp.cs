@@ -103,8 +103,7 @@ namespace LiveLyreApplication
             }
             foreach (Measure msr in MsrLst)
             {
-                Object o = msr.GetCBar(0);
-                MusicInfrastuctureLibrary.DiatonicChBar chb =  o as DiatonicChBar;
+                DiatonicChBar chb = msr.GetCBar(0) as DiatonicChBar;
                 Debug.Assert(chb != null);
                 string str = chb.ToString();
                 Trace.TraceInformation(str);
@@ -295,8 +294,7 @@ namespace LiveLyreApplication
                     nt.MsrOffset = offsetms;
                     offsetms += nt.Duration;
                     nt.NotationFromDuration();
-                    ChannelElement ce = nt as ChannelElement;
-                    chb.AddTail(ce);
+                    chb.AddTail(nt);
                 }
             }
             return msr;

@@ -291,8 +291,7 @@ namespace MuMuseApplication
                         note.MsrOffset = msrOffset;
                         msrOffset += note.Duration;
                         note.NotationFromDuration();
-                        ChannelElement ce = note;
-                        dmc.AddTail(ce);
+                        dmc.AddTail(note);
                     }
                 }
             }
@@ -379,11 +378,9 @@ namespace MuMuseApplication
             list.PosTail();
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             ChannelElement ce;
-            LNode node;
             while( (ce = list.PosPrevious()) != null)
             {
-                node = ce;
-                builder.AppendFormat("node {0}\n", node.ID);
+                builder.AppendFormat("node {0}\n", ce.ID);
             }
             MessageBox.Show(builder.ToString());
         }
