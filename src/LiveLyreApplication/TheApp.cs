@@ -261,7 +261,7 @@ namespace LiveLyreApplication
             DiatonicChBar chb;
             UInt64 offsetms;
             Note nt = null;
-            UInt64 bardur = 960431841532800;
+            UInt64 bardur = NoteLen.WHOLENOTE_DURATION;
             for (int iCBar = 0; iCBar < msr.GetCBarCount(); iCBar++)
             {
                 chb = msr.GetCBar(iCBar) as DiatonicChBar;
@@ -270,7 +270,7 @@ namespace LiveLyreApplication
                 chb.Clef = Symbol.LOWER;
                 chb.SetKeySigIndex(sx);
                 offsetms = 0;
-                bardur = 960431841532800;
+                bardur = NoteLen.WHOLENOTE_DURATION;
                 while (bardur != 0)
                 {
                     int px = rand.iRange32(57, 77);

@@ -259,7 +259,7 @@ namespace MuMuseApplication
             ulong msrOffset;
             int r;
 
-            durRemaining = 960431841532800;
+            durRemaining = NoteLen.WHOLENOTE_DURATION;
             for (int j = 0; j < msr.GetCBarCount(); ++j)
             {
                 dmc = msr.GetCBar(j) as DiatonicChBar;
@@ -268,7 +268,7 @@ namespace MuMuseApplication
                     dmc.Clef = Symbol.UPPER;
                     dmc.SetKeySigIndex(KeySigIndex);
                     msrOffset = 0;
-                    durRemaining = 960431841532800;
+                    durRemaining = NoteLen.WHOLENOTE_DURATION;
                     while (durRemaining != 0)
                     {
                         r = TheApp.rand.iRange32(57, 77);
