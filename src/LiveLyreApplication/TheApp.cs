@@ -94,12 +94,12 @@ namespace LiveLyreApplication
                 Measure msr = new Measure(MsrLst);
                 MsrLst.AddTail(msr);
             }
-            Lottery<NoteLen> etry = new Lottery<NoteLen>();
-            FillNLLottery(etry);
+            Lottery<NoteLen> ltry = new Lottery<NoteLen>();
+            FillNLLottery(ltry);
             MsrLst.PosHead();
             foreach (Measure msr in MsrLst)
             {
-                this.FillMeasure(msr, etry);
+                this.FillMeasure(msr, ltry);
             }
             foreach (Measure msr in MsrLst)
             {

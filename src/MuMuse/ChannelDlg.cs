@@ -52,10 +52,10 @@ namespace MuMuseApplication
         {
             base.OnSizeChanged(e);
             this.m_dlgController.m_WndSize = Size; 
-            Size _size = new Size();
-            _size.Width = this.ClientRectangle.Width - (2 * SCOREVIEW_OUTERMARGIN);
-            _size.Height = this.ClientRectangle.Height - (SCOREVIEW_OUTERMARGIN + SCOREVIEW_CTRLAREAOFFSET);
-            this.channelControl1.CtrlSize = _size;
+            Size ctlSize = new Size();
+            ctlSize.Width = this.ClientRectangle.Width - (2 * SCOREVIEW_OUTERMARGIN);
+            ctlSize.Height = this.ClientRectangle.Height - (SCOREVIEW_OUTERMARGIN + SCOREVIEW_CTRLAREAOFFSET);
+            this.channelControl1.CtrlSize = ctlSize;
             this.Refresh();
         }
 
@@ -85,7 +85,7 @@ namespace MuMuseApplication
 
             this.Size = m_dlgController.m_WndSize;
             this.Location = m_dlgController.m_WndLocation;
-            this.m_WndType = m_dlgController.m_VWType; ;
+            this.m_WndType = m_dlgController.m_VWType;
         }
 
         public virtual void SetDefaultConfig()
